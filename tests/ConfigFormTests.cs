@@ -27,20 +27,20 @@ public class ConfigFormTests : IDisposable
     {
         foreach (string path in new[] { @"Software\Fenlano", @"Software\HTC", @"System\Platform" })
         {
-            if (Registry.LocalMachine.OpenSubKey(path) != null) { Registry.LocalMachine.DeleteSubKeyTree(path); }
+            if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path) != null) { Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(path); }
         }
     }
 
     static void Store(string path, params object[] namesAndValues)
     {
-        RegistryKey key = Registry.LocalMachine.CreateSubKey(path);
+        RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path);
         for (int i = 0; i < namesAndValues.Length; i += 2) { key.SetValue((string)namesAndValues[i], namesAndValues[i + 1]); }
         key.Close();
     }
 
     static object Stored(string name)
     {
-        RegistryKey key = Registry.LocalMachine.OpenSubKey(Key);
+        RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Key);
         return key == null ? null : key.GetValue(name);
     }
 
@@ -166,7 +166,7 @@ public class ConfigFormTests : IDisposable
             form.Menu.MenuItems[1].PerformClick();
             Assert.Empty(Application.OpenForms);
         });
-        Assert.Null(Registry.LocalMachine.OpenSubKey(Key));
+        Assert.Null(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Key));
     }
 
     [Fact]

@@ -83,6 +83,11 @@ namespace Dbasic
 		private string var__main_iconchoice = "";
 		private string var__main_text2 = "";
 		private string var__main_item = "";
+		/// <summary>
+		/// Registry key that the editor's selected value was read from, and that savebutton writes
+		/// to.
+		/// </summary>
+		private string var__main_itemkey = "";
 		private string var__main_sk2url = "";
 		private string var__main_pictures = "";
 		private string var__main_rpage = "";
@@ -1296,19 +1301,22 @@ __main_pluginlist.selectionEvent=true;
 				{
 					// The value read depends on the depth: the CHome root at 1, the panel at 2,
 					// and the panel plus page at 3.
-					var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue("Software\\Microsoft\\CHome", var__main_item));
+					var__main_itemkey = "Software\\Microsoft\\CHome";
+					var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue(var__main_itemkey, var__main_item));
 				}
 				else
 				{
 					if(LCompareEqual(var__main_activelist, "2"))
 					{
-						var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue(("Software\\Microsoft\\CHome\\" + var__main_plugin), var__main_item));
+						var__main_itemkey = "Software\\Microsoft\\CHome\\" + var__main_plugin;
+						var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue(var__main_itemkey, var__main_item));
 					}
 					else
 					{
 						if(LCompareEqual(var__main_activelist, "3"))
 						{
-							var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue((("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page, var__main_item));
+							var__main_itemkey = (("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page;
+							var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue(var__main_itemkey, var__main_item));
 						}
 					}
 				}
@@ -2687,22 +2695,20 @@ __main_choicelist.selectionEvent=true;
 				__main_plc156 = __main_rvinput.Text;
 				if(((int)MessageBox.Show("Change value in registry?", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul) == "1")
 				{
-					// The path always includes the page. At depth 1 or 2 it takes the form
-					// "CHome\\panel\\page" using whatever page was last selected.
-					if("REG_SZ" == __main_reg.GetValueKind((("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page, var__main_item))
-						__main_reg.SetStringValue((("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page, var__main_item, __main_plc156);
+					if("REG_SZ" == __main_reg.GetValueKind(var__main_itemkey, var__main_item))
+						__main_reg.SetStringValue(var__main_itemkey, var__main_item, __main_plc156);
 					else
 					{
 						// A non-number for a DWord value shows a message and writes nothing. The
 						// value is still read back below.
 						if(Other.IsNumber(__main_plc156) == "true")
-							__main_reg.SetDWordValue((("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page, var__main_item, (int)(__main_plc156 == "" ? 0 : double.Parse(__main_plc156, cul)));
+							__main_reg.SetDWordValue(var__main_itemkey, var__main_item, (int)(__main_plc156 == "" ? 0 : double.Parse(__main_plc156, cul)));
 						else
 							((int)MessageBox.Show("This value is DWord, please enter a number instead of string", "Wrong Format", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 					}
 					// Reading the value back shows what the registry actually holds after the
 					// write, not what was typed.
-					var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue((("Software\\Microsoft\\CHome\\" + var__main_plugin) + "\\") + var__main_page, var__main_item));
+					var__main_currentitem = Other.GetStringFromObject(__main_reg.GetValue(var__main_itemkey, var__main_item));
 					__main_crvlabel.Text = "Saved Value: " + var__main_currentitem;
 					__main_crvlabel.Refresh();
 				}
