@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,7 +12,7 @@ using Dbasic.EnhancedControls;
 using Microsoft.WindowsCE.Forms;
 using Xunit;
 
-public class CHomeEditorTests
+public class CHomeEditorTests : IDisposable
 {
     const string CHome = @"Software\Microsoft\CHome";
     static readonly string ProgramFolder = Path.GetDirectoryName(typeof(b4p).Assembly.Location);
@@ -17,6 +20,31 @@ public class CHomeEditorTests
     public CHomeEditorTests()
     {
         File.Copy(Path.Combine(ProgramFolder, "start-registry.xml"), Path.Combine(ProgramFolder, "registry.xml"), true);
+    }
+
+    /// <summary>Removes the phone's folders that a test made: under MONO_IOMAP=all, \Windows is /Windows.</summary>
+    public void Dispose()
+    {
+        foreach (string folder in new[] { "/Windows", "/My Documents", "/Storage Card" })
+        {
+            if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
+        }
+    }
+
+    static void OnPhone(string path, string text)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, text);
+    }
+
+    static void IconOnPhone(string path, Color color)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        using (Bitmap icon = new Bitmap(8, 8))
+        {
+            using (Graphics g = Graphics.FromImage(icon)) { g.Clear(color); }
+            icon.Save(path, ImageFormat.Png);
+        }
     }
 
     class NotYet : Exception { }
@@ -102,14 +130,16 @@ public class CHomeEditorTests
 
     static void Pick(b4p p, string name, string item)
     {
-        ListBox list = C<ListBox>(p, name);
         Assert.Contains(item, Items(p, name));
-        list.SelectedIndex = list.Items.IndexOf(item);
+        C<ListControl>(p, name).SelectedIndex = Array.IndexOf(Items(p, name), item);
     }
 
+    /// <summary>The items of a list or a combo.</summary>
     static string[] Items(b4p p, string name)
     {
-        return C<ListBox>(p, name).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        object list = p.htControls["__main_" + name];
+        IList items = list is ListBox ? (IList)((ListBox)list).Items : ((ComboBox)list).Items;
+        return items.Cast<object>().Select(o => o.ToString()).ToArray();
     }
 
     static void Shows(b4p p, string form)
@@ -416,5 +446,101 @@ public class CHomeEditorTests
     {
         Device().CreateSubKey(CHome, "MyPlugins");
         Run(p => Assert.Equal(new[] { "Clock", "MyPlugins", "Notes", "Weather" }, Items(p, "pluginlist")));
+    }
+
+    [Fact]
+    public void AddNewPanelPutsItsSnippetIntoEachLayoutThatExists()
+    {
+        foreach (string size in new[] { "480x640", "640x480", "320x320" }) { OnPhone("/Windows/Titanium_" + size + ".cpr", "<Form>\n</Form>\n"); }
+        Func<string, string> layout = size => File.ReadAllText("/Windows/Titanium_" + size + ".cpr");
+        string[] added = null;
+        Run(p => Click(p, "menuaddpanel"),
+            p =>
+            {
+                C<TextBox>(p, "panelnew").Text = "Music";
+                Click(p, "savepanel");
+            },
+            Answer(DialogResult.No),
+            p =>
+            {
+                added = new[] { layout("480x640"), layout("640x480"), layout("320x320") };
+                Assert.StartsWith("<Form>\n\t<!-- Music, portrait 480x640 -->\n\t<Panel Name=\"MusicExpanded\" Layout=\"Music\" />\n</Form>", added[0]);
+                Assert.StartsWith("<Form>\n\n\t<!-- Music, landscape 640x480 -->\n\t<Panel Name=\"MusicExpanded\"", added[1]);
+                Assert.Contains("<!-- Music, square 320x320 -->", added[2]);
+                Assert.All(added, text => Assert.Single(text.Split(new[] { "</Form>" }, StringSplitOptions.None).Skip(1)));
+                Assert.False(File.Exists("/Windows/Titanium_240x320.cpr"));
+                Assert.Empty(Directory.GetFiles(ProgramFolder, "temp*.txt"));
+                Click(p, "menuaddpanel");
+                C<TextBox>(p, "panelnew").Text = "Music";
+                Click(p, "savepanel");
+            },
+            Answer(DialogResult.OK, "Confirmation"),
+            Answer(DialogResult.No, "Add Panel"),
+            p => Assert.Equal(added, new[] { layout("480x640"), layout("640x480"), layout("320x320") }));
+    }
+
+    [Fact]
+    public void TheAppPageWizardSavesAPageOfTheChosenShortcutsAndIcon()
+    {
+        OnPhone("/Windows/Start Menu/Programs/Calculator.lnk", "");
+        OnPhone("/Windows/Start Menu/Programs/Games/Solitaire.lnk", "");
+        IconOnPhone("/Storage Card/My Documents/Icons/a.png", Color.Blue);
+        IconOnPhone("/Storage Card/My Documents/b.png", Color.Red);
+        IconOnPhone("/My Documents/c.png", Color.Blue);
+        IconOnPhone("/My Documents/Pictures/d.png", Color.Blue);
+        Run(p =>
+            {
+                Click(p, "menuaddpage");
+                Pick(p, "enabledlist", "Clock");
+                Click(p, "createapp");
+                Shows(p, "pagefrm");
+                Assert.Equal(new[] { "Solitaire", "Calculator" }, Items(p, "applist"));
+                Assert.Equal(Items(p, "applist"), Items(p, "sk2urllist"));
+                Pick(p, "applist", "Calculator");
+                Pick(p, "sk2urllist", "Solitaire");
+                C<TextBox>(p, "inputsk2text").Text = "Games";
+                C<TextBox>(p, "inputtext2").Text = "Sums";
+                Click(p, "addpicture");
+                Assert.Equal(new[] { "a.png", "b.png", "d.png", "c.png" }, Items(p, "iconlist"));
+                Assert.False(C<TextBox>(p, "inputtext2").Visible);
+                Pick(p, "iconlist", "b.png");
+                Bitmap fore = (Bitmap)typeof(CEnhancedForm).GetField("fore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p.shownForm);
+                Assert.Equal(Color.Red.ToArgb(), fore.GetPixel(120, 100).ToArgb());
+                Click(p, "saveicon");
+                Assert.True(C<TextBox>(p, "inputtext2").Visible);
+                Assert.False(C<ComboBox>(p, "iconlist").Visible);
+                Click(p, "savepage");
+            },
+            Answer(DialogResult.Yes, "Add Page"),
+            p =>
+            {
+                Shows(p, "pluginfrm");
+                string page = CHome + @"\Clock\Page2";
+                Assert.Equal("Games", Stored(page, "SK2Text"));
+                Assert.Equal(@"\Windows\Start Menu\Programs\Games\Solitaire.lnk", Stored(page, "SK2URL"));
+                Assert.Equal(@"\Storage Card\My Documents\b.png", Stored(page, "PICTURES"));
+                Assert.Equal("Calculator", Stored(page, "TEXT1"));
+                Assert.Equal("Sums", Stored(page, "TEXT2"));
+                Assert.Equal(@"\Windows\Start Menu\Programs\Calculator.lnk", Stored(page, "ACTIONURL"));
+                Assert.Equal("Page1;Page2", Stored(CHome + @"\Clock", "Pages"));
+                Click(p, "menuaddpage");
+                Pick(p, "enabledlist", "Clock");
+                Click(p, "createapp");
+                Click(p, "cancelpagewizard");
+                Shows(p, "pluginfrm");
+                Assert.True(C<ListBox>(p, "pluginlist").Visible);
+                Assert.Equal(new[] { "CondensedPage", "Page1", "Page2" }, Device().GetSubKeyNames(CHome + @"\Clock"));
+            });
+    }
+
+    [Fact]
+    public void ExitReloadsTheHomeScreenAndEnds()
+    {
+        string log = Path.Combine(ProgramFolder, "RefreshToday.log");
+        File.Delete(log);
+        Environment.CurrentDirectory = ProgramFolder;
+        Assert.True(Run(p => Click(p, "exitpanels")));
+        for (int wait = 0; wait < 100 && !File.Exists(log); wait++) { System.Threading.Thread.Sleep(100); }
+        Assert.Contains("home screen reloaded", File.ReadAllText(log));
     }
 }

@@ -373,10 +373,10 @@ System.Windows.Forms.Cursors.Default;
 					GetName().CodeBase);
 				cPPC = @"true";
 				// The "file:\" prefix is 6 characters long, so Remove(0, 6) leaves a plain
-				// directory path.
-				if (b4pdir.StartsWith(@"file:\"))
+				// directory path. Under Mono on Linux the prefix is "file:", before "/dir".
+				if (b4pdir.StartsWith(@"file:\") || b4pdir.StartsWith("file:/"))
 				{
-					b4pdir = b4pdir.Remove(0, 6);
+					b4pdir = b4pdir.Remove(0, b4pdir[5] == '/' ? 5 : 6);
 					// A code base outside Windows CE marks the program as running on a desktop.
 					if (Environment.OSVersion.Platform != PlatformID.WinCE)
 					{
