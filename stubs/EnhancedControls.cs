@@ -142,7 +142,11 @@ namespace Dbasic.EnhancedControls
 
 		public void drawImage(Graphics g, Image image, int x1, int y1, int x2, int y2)
 		{
-			g.DrawImage(image, Rectangle.FromLTRB(x1, y1, x2, y2));
+			Rectangle r = Rectangle.FromLTRB(x1, y1, x2, y2);
+			// Scaling blends the edge pixels outside the rectangle; keep them off the picture.
+			g.SetClip(r);
+			g.DrawImage(image, r);
+			g.ResetClip();
 			Invalidate();
 		}
 
@@ -324,6 +328,8 @@ namespace Dbasic.EnhancedControls
 				if (form.Menu == null)
 					form.Menu = new MainMenu();
 				form.Menu.MenuItems.Add(this);
+				// The menu bar is not the form's: the form keeps the screen it had.
+				form.ClientSize = new Size(240, 270);
 			}
 			else
 				((MenuItem)parent).MenuItems.Add(this);

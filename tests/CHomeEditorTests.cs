@@ -106,13 +106,14 @@ public class CHomeEditorTests : IDisposable
     }
 
     /// <summary>Answers the dialog that shows, once it shows.</summary>
-    static Action<b4p> Answer(DialogResult result, string caption = "")
+    static Action<b4p> Answer(DialogResult result, string caption = "", string message = "")
     {
         return p =>
         {
             Form box = Dialog();
             if (box == null) { throw new NotYet(); }
             if (caption != "") { Assert.Equal(caption, box.Text); }
+            if (message != "") { Assert.StartsWith(message, (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)); }
             box.DialogResult = result;
         };
     }
@@ -434,10 +435,10 @@ public class CHomeEditorTests : IDisposable
     {
         bool endedByItself = Run(p => Pick(p, "enabledlist", "Clock"),
             p => Click(p, "up"),
-            Answer(DialogResult.Yes, "Basic4ppc"),
+            Answer(DialogResult.Yes, message: "An error occurred on sub"),
             p => Assert.True(p.shownForm.Visible),
             p => Click(p, "up"),
-            Answer(DialogResult.No, "Basic4ppc"));
+            Answer(DialogResult.No, message: "An error occurred on sub"));
         Assert.True(endedByItself);
     }
 
