@@ -325,11 +325,12 @@ namespace Dbasic.EnhancedControls
 			if (parent is Form)
 			{
 				Form form = (Form)parent;
+				// The menu bar is not the form's: the form keeps the screen it had.
+				Size screen = form.ClientSize;
 				if (form.Menu == null)
 					form.Menu = new MainMenu();
 				form.Menu.MenuItems.Add(this);
-				// The menu bar is not the form's: the form keeps the screen it had.
-				form.ClientSize = new Size(240, 270);
+				form.ClientSize = screen;
 			}
 			else
 				((MenuItem)parent).MenuItems.Add(this);
