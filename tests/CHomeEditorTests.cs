@@ -195,7 +195,7 @@ public class CHomeEditorTests : IDisposable
     }
 
     [Fact]
-    public void DisablingTakesOutTheFirstOrTheLastPanelWithItsSeparator()
+    public void DisablingTakesOutTheFirstOrTheLastPanelWithItsSeparatorAndTheOnlyOneAlone()
     {
         Run(p => Pick(p, "pluginlist", "Clock"),
             Answer(DialogResult.OK),
@@ -204,13 +204,18 @@ public class CHomeEditorTests : IDisposable
             Answer(DialogResult.OK),
             p => Pick(p, "pluginlist", "Weather"),
             Answer(DialogResult.OK),
-            p => Assert.Equal("<Plugins order=\"Notes\" />", Enabled()));
+            p => Assert.Equal("<Plugins order=\"Notes\" />", Enabled()),
+            p => Pick(p, "pluginlist", "Notes"),
+            Answer(DialogResult.OK),
+            p => Assert.Equal("<Plugins order=\"\" />", Enabled()));
     }
 
     [Fact]
     public void UpAndDownMoveTheEnabledPanelAndSaveWritesTheOrder()
     {
         Run(p => Pick(p, "enabledlist", "Clock"),
+            p => Click(p, "down"),
+            p => Assert.Equal(new[] { "Weather", "Clock" }, Items(p, "enabledlist")),
             p => Click(p, "down"),
             p => Assert.Equal(new[] { "Weather", "Clock" }, Items(p, "enabledlist")),
             p => Click(p, "enabled"),
@@ -220,7 +225,9 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal("<Plugins order=\"Weather;Clock\" />", Enabled());
                 Click(p, "up");
                 Assert.Equal(new[] { "Clock", "Weather" }, Items(p, "enabledlist"));
-            });
+            },
+            p => Click(p, "up"),
+            p => Assert.Equal(new[] { "Clock", "Weather" }, Items(p, "enabledlist")));
     }
 
     [Fact]
@@ -286,11 +293,14 @@ public class CHomeEditorTests : IDisposable
     }
 
     [Fact]
-    public void APanelWithNoPageOrOneGetsPage1()
+    public void APanelWithNoPageGetsPage1AndOneWithAPageGetsPage2()
     {
         Registry.Registry device = Device();
         device.CreateSubKey(CHome, "Radio");
-        device.SetStringValue(CHome, "ExtensibilityXML", "<Plugins order=\"Radio;Clock\" />");
+        device.CreateSubKey(CHome + @"\Weather", "Page1");
+        device.SetStringValue(CHome + @"\Weather\Page1", "TEXT1", "Rain");
+        device.SetStringValue(CHome, "ExtensibilityXML", "<Plugins order=\"Radio;Weather\" />");
+        Directory.CreateDirectory("/Windows/Start Menu/Programs");
         Run(p => Click(p, "menuaddpage"),
             p => Pick(p, "enabledlist", "Radio"),
             p => Click(p, "createpage"),
@@ -299,7 +309,20 @@ public class CHomeEditorTests : IDisposable
             p => Pick(p, "enabledlist", "Radio"),
             p => Click(p, "createpage"),
             Answer(DialogResult.No),
-            p => Assert.Equal(new[] { "Page1" }, Device().GetSubKeyNames(CHome + @"\Radio")));
+            p =>
+            {
+                Click(p, "menuaddpage");
+                Pick(p, "enabledlist", "Weather");
+                Click(p, "createapp");
+                Click(p, "savepage");
+            },
+            Answer(DialogResult.No),
+            p =>
+            {
+                Assert.Equal(new[] { "Page1", "Page2" }, Device().GetSubKeyNames(CHome + @"\Radio"));
+                Assert.Equal(new[] { "Page1", "Page2" }, Device().GetSubKeyNames(CHome + @"\Weather"));
+                Assert.Equal("Rain", Stored(CHome + @"\Weather\Page1", "TEXT1"));
+            });
     }
 
     [Fact]
@@ -433,7 +456,8 @@ public class CHomeEditorTests : IDisposable
     [Fact]
     public void AFailingSubAsksWhetherToGoOn()
     {
-        bool endedByItself = Run(p => Pick(p, "enabledlist", "Clock"),
+        bool endedByItself = Run(p => C<ListBox>(p, "pluginlist").Focus(),
+            p => C<ListBox>(p, "enabledlist").Focus(),
             p => Click(p, "up"),
             Answer(DialogResult.Yes, message: "An error occurred on sub"),
             p => Assert.True(p.shownForm.Visible),

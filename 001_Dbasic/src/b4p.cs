@@ -2197,6 +2197,11 @@ __main_choicelist.selectionEvent=true;
 			}
 			catch(Exception ex)
 			{
+				// The layout streams left open by the failure are closed, so the next save can
+				// add them again.
+				foreach (DictionaryEntry kv in htStreams)
+					((IStream)kv.Value).Close();
+				htStreams.Clear();
 				if(ShowError(ex, "__main_savepanel_click"))
 					return "";
 				return "";
@@ -2318,9 +2323,9 @@ __main_choicelist.selectionEvent=true;
 				__main_enabledlist.selectionEvent=false;
 				__main_enabledlist.Items.RemoveAt((int)(var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)));
 				__main_enabledlist.selectionEvent=true;
-				var__main_selplugin = ((var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)) + 1).ToString(cul);
-				// At the last position the new index equals Count after the removal. Insert at
-				// Count is still valid and leaves the entry at the bottom.
+				var__main_selplugin = Math.Min((var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)) + 1, __main_enabledlist.Items.Count).ToString(cul);
+				// At the last position the new index is kept at Count after the removal, so the
+				// entry goes back at the bottom.
 				__main_enabledlist.Items.Insert((int)(var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)), var__main_selpluginname);
 				__main_enabledlist.Refresh();
 				return "";
@@ -2626,12 +2631,18 @@ __main_choicelist.selectionEvent=true;
 							__main_len = (var__main_cplugin.Length + 1).ToString(cul);
 							// Checks the character just after the name. If it is ';', the span
 							// moves forward by one so that it takes the name and its trailing ';'
-							// instead.
+							// instead. The only entry has no ';' on either side, so only the name
+							// is taken.
 							__main_char = __main_plc147[(int)((__main_pos == "" ? 0 : double.Parse(__main_pos, cul)) + (__main_len == "" ? 0 : double.Parse(__main_len, cul)))].ToString(cul);
 							// RCompareEqual is used with a non-"0" left side, so this is a plain
 							// equality test.
 							if(RCompareEqual(";", __main_char))
 								__main_pos = ((__main_pos == "" ? 0 : double.Parse(__main_pos, cul)) + 1).ToString(cul);
+							else if(__main_plc147[(int)(__main_pos == "" ? 0 : double.Parse(__main_pos, cul))] != ';')
+							{
+								__main_pos = ((__main_pos == "" ? 0 : double.Parse(__main_pos, cul)) + 1).ToString(cul);
+								__main_len = ((__main_len == "" ? 0 : double.Parse(__main_len, cul)) - 1).ToString(cul);
+							}
 							__main_plc147 = __main_plc147.Remove((int)(__main_pos == "" ? 0 : double.Parse(__main_pos, cul)), (int)(__main_len == "" ? 0 : double.Parse(__main_len, cul)));
 							__main_reg.SetStringValue("Software\\Microsoft\\CHome", "ExtensibilityXML", __main_plc147);
 							// A "0" here means the panel was found and removed, so it must not be
@@ -2829,10 +2840,10 @@ __main_choicelist.selectionEvent=true;
 				}
 				// choicelist is used as scratch storage for the page names.
 				__main_pagecount = __main_choicelist.Items.Count.ToString(cul);
-				// With more than one page, the next number comes from the character after "Page"
-				// in the last subkey. For example, a last subkey "Page2" gives "Page3". With zero
-				// or one page the name is "Page1".
-				if((__main_pagecount == "" ? 0 : double.Parse(__main_pagecount, cul)) > 1)
+				// When the last subkey is a page, the next number comes from the character after
+				// "Page" in it. For example, a last subkey "Page2" gives "Page3". With no page
+				// (at most a CondensedPage) the name is "Page1".
+				if((__main_pagecount == "" ? 0 : double.Parse(__main_pagecount, cul)) > 0 && __main_choicelist.Items[__main_choicelist.Items.Count - 1].ToString().StartsWith("Page"))
 				{
 					// The last subkey is taken in the order the registry returns them.
 					__main_lastpage = __main_choicelist.Items[(int)((__main_pagecount == "" ? 0 : double.Parse(__main_pagecount, cul)) - 1)].ToString();
@@ -3172,7 +3183,7 @@ __main_choicelist.selectionEvent=true;
 					num = __main_plc197.ToString(cul);
 				}
 				__main_plc187 = __main_choicelist.Items.Count.ToString(cul);
-				if((__main_plc187 == "" ? 0 : double.Parse(__main_plc187, cul)) > 1)
+				if((__main_plc187 == "" ? 0 : double.Parse(__main_plc187, cul)) > 0 && __main_choicelist.Items[__main_choicelist.Items.Count - 1].ToString().StartsWith("Page"))
 				{
 					__main_plc195 = __main_choicelist.Items[(int)((__main_plc187 == "" ? 0 : double.Parse(__main_plc187, cul)) - 1)].ToString();
 					// Index 4 is the first character after "Page". For example, a last subkey
@@ -3491,7 +3502,7 @@ __main_pluginlist.selectionEvent=true;
 					__main_plc245 = __main_plc244 == "" ? 0 : double.Parse(__main_plc244, cul);
 					__main_plc246 = double.Parse(__main_plc243, cul);
 					// Builds ";a;b;c" and then drops the leading ';' below. With an empty list the
-					// loop is skipped, and Remove(0, 1) on "" throws.
+					// loop is skipped, and the empty order is left as it is.
 					while (__main_plc246 <= __main_plc245)
 					{
 						num = __main_plc243;
@@ -3499,7 +3510,8 @@ __main_pluginlist.selectionEvent=true;
 						__main_plc246 = __main_plc246 + 1;
 						__main_plc243 = __main_plc246.ToString(cul);
 					}
-					__main_plc239 = __main_plc239.Remove(0, 1);
+					if(__main_plc239 != "")
+						__main_plc239 = __main_plc239.Remove(0, 1);
 					__main_plc240 = Other.GetStringFromObject(__main_reg.GetValue("Software\\Microsoft\\CHome", "ExtensibilityXML"));
 					var__main_enabled = __main_plc240.Split("".ToCharArray());
 					__main_plc241 = ((string[])var__main_enabled)[1];
@@ -3509,8 +3521,9 @@ __main_pluginlist.selectionEvent=true;
 					__main_plc247 = __main_plc241;
 					__main_plc242 = Other.SubString(__main_plc247 == null ? "" : __main_plc247, 7, (int)(__main_plc238 == "" ? 0 : double.Parse(__main_plc238, cul)));
 					// Replace acts on every occurrence of the old enabled text in the value, not
-					// only on the enabled token.
-					__main_plc240 = __main_plc240.Replace(__main_plc242, __main_plc239);
+					// only on the enabled token. An empty old text has nothing to replace.
+					if(__main_plc242 != "")
+						__main_plc240 = __main_plc240.Replace(__main_plc242, __main_plc239);
 					__main_reg.SetStringValue("Software\\Microsoft\\CHome", "ExtensibilityXML", __main_plc240);
 				}
 				return "";
@@ -3627,8 +3640,8 @@ __main_pluginlist.selectionEvent=true;
 			}
 		}
 		/// <summary>
-		/// Moves the selected enabled entry one place up, the reverse of down. At index 0 the new
-		/// index is -1 and Insert throws, which shows the error dialog.
+		/// Moves the selected enabled entry one place up, the reverse of down. At index 0 the entry
+		/// goes back at the top.
 		/// </summary>
 		string __main_up_click()
 		{
@@ -3639,7 +3652,7 @@ __main_pluginlist.selectionEvent=true;
 				__main_enabledlist.selectionEvent=false;
 				__main_enabledlist.Items.RemoveAt((int)(var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)));
 				__main_enabledlist.selectionEvent=true;
-				var__main_selplugin = ((var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)) - 1).ToString(cul);
+				var__main_selplugin = Math.Max((var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)) - 1, 0).ToString(cul);
 				__main_enabledlist.Items.Insert((int)(var__main_selplugin == "" ? 0 : double.Parse(var__main_selplugin, cul)), var__main_selpluginname);
 				__main_enabledlist.Refresh();
 				return "";
