@@ -1196,7 +1196,7 @@ __main_remove.AddToObject("__main_menuadd");			__main_remove.AddEvents();
 			string __main_plc76 = "";
 			string __main_plc77 = "";
 			string __main_plc78 = "";
-			string num = "";
+			string __main_i = "";
 			try
 			{
 				var__main_activelist = "1";
@@ -1222,20 +1222,20 @@ __main_remove.AddToObject("__main_menuadd");			__main_remove.AddEvents();
 				htControls.Remove(__main_checkfilesname);
 				htControls.Add(__main_checkfilesname, __main_checkfiles);
 				((ArrayList)(htControls["__main_checkfiles"])).Clear();
-				num = "0";
+				__main_i = "0";
 				double __main_plc79;
 				// The loops count with a double while the index stays a string, and both are
 				// stepped together. With no subkeys the limit is -1, so the body never runs.
 				__main_plc79 = ((Array)var__main_names).GetLength(0) - 1;
 				double __main_plc80;
-				__main_plc80 = double.Parse(num, cul);
+				__main_plc80 = double.Parse(__main_i, cul);
 				while (__main_plc80 <= __main_plc79)
 				{
-					__main_plc77 = ((string[])var__main_names)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc77 = ((string[])var__main_names)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_pluginlist.Items.Add(__main_plc77 == null ? "" : __main_plc77);
 					((ArrayList)(htControls["__main_checkfiles"])).Add(__main_plc77 == null ? "" : __main_plc77);
 					__main_plc80 = __main_plc80 + 1;
-					num = __main_plc80.ToString(cul);
+					__main_i = __main_plc80.ToString(cul);
 				}
 				// Fonts and Plugins are subkeys of CHome but are not panels. They are taken out of
 				// the list shown while checkfiles keeps them. Selection events are switched off so
@@ -1266,17 +1266,17 @@ __main_pluginlist.selectionEvent=true;
 				// The list is separated by ';'. A trailing ';' would add an empty entry to the
 				// enabled list.
 				var__main_enabled2 = __main_plc76.Split(";".ToCharArray());
-				num = "0";
+				__main_i = "0";
 				double __main_plc81;
 				__main_plc81 = ((Array)var__main_enabled2).GetLength(0) - 1;
 				double __main_plc82;
-				__main_plc82 = double.Parse(num, cul);
+				__main_plc82 = double.Parse(__main_i, cul);
 				while (__main_plc82 <= __main_plc81)
 				{
-					__main_plc77 = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc77 = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_enabledlist.Items.Add(__main_plc77 == null ? "" : __main_plc77);
 					__main_plc82 = __main_plc82 + 1;
-					num = __main_plc82.ToString(cul);
+					__main_i = __main_plc82.ToString(cul);
 				}
 				__main_pluginfrm.show();
 				return "";
@@ -2263,7 +2263,7 @@ __main_choicelist.selectionEvent=true;
 		string __main_rpluginlist_selectionchanged(string var__main_index, string var__main_value)
 		{
 			string __main_plc122 = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc123;
 			double __main_plc124;
 			try
@@ -2271,15 +2271,15 @@ __main_choicelist.selectionEvent=true;
 				var__main_rplugin = var__main_value;
 				__main_rpagelist.Items.Clear();
 				var__main_pages = __main_reg.GetSubKeyNames(("Software\\Microsoft\\CHome\\" + var__main_rplugin));
-				num = "0";
+				__main_i = "0";
 				__main_plc123 = ((Array)var__main_pages).GetLength(0) - 1;
-				__main_plc124 = double.Parse(num, cul);
+				__main_plc124 = double.Parse(__main_i, cul);
 				while (__main_plc124 <= __main_plc123)
 				{
-					__main_plc122 = ((string[])var__main_pages)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc122 = ((string[])var__main_pages)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_rpagelist.Items.Add(__main_plc122 == null ? "" : __main_plc122);
 					__main_plc124 = __main_plc124 + 1;
-					num = __main_plc124.ToString(cul);
+					__main_i = __main_plc124.ToString(cul);
 				}
 				__main_removefrm.Refresh();
 				return "";
@@ -2400,7 +2400,7 @@ __main_choicelist.selectionEvent=true;
 			string __main_plc129 = "";
 			string __main_plc130 = "";
 			string __main_plc131 = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc132;
 			double __main_plc133;
 			double __main_plc134;
@@ -2418,31 +2418,31 @@ __main_choicelist.selectionEvent=true;
 					__main_reg.DeleteSubKeyTree(("Software\\Microsoft\\CHome\\" + var__main_rplugin), var__main_rpage);
 					__main_plc131 = Other.GetStringFromObject(__main_reg.GetValue(("Software\\Microsoft\\CHome\\" + var__main_rplugin), "Pages"));
 					var__main_pages = __main_plc131.Split(";".ToCharArray());
-					num = "0";
+					__main_i = "0";
 					__main_plc132 = ((Array)var__main_pages).GetLength(0) - 1;
-					__main_plc133 = double.Parse(num, cul);
+					__main_plc133 = double.Parse(__main_i, cul);
 					while (__main_plc133 <= __main_plc132)
 					{
-						__main_plc130 = ((string[])var__main_pages)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+						__main_plc130 = ((string[])var__main_pages)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 						((ArrayList)(htControls["__main_rpages"])).Add(__main_plc130 == null ? "" : __main_plc130);
 						__main_plc133 = __main_plc133 + 1;
-						num = __main_plc133.ToString(cul);
+						__main_i = __main_plc133.ToString(cul);
 					}
 					// Only the first matching entry is removed. The match is exact, so "Page1"
 					// does not match "Page10".
 					if(((ArrayList)(htControls["__main_rpages"])).IndexOf(var__main_rpage) >= 0)
 						((ArrayList)(htControls["__main_rpages"])).Remove(var__main_rpage);
 					__main_plc131 = "";
-					num = "0";
+					__main_i = "0";
 					__main_plc134 = ((ArrayList)(htControls["__main_rpages"])).Count - 1;
-					__main_plc135 = double.Parse(num, cul);
+					__main_plc135 = double.Parse(__main_i, cul);
 					while (__main_plc135 <= __main_plc134)
 					{
 						// Joins the remaining entries with a trailing ';' that is removed next.
 						// For example, "Page1;Page3;" becomes "Page1;Page3".
-						__main_plc131 = __main_plc131 + ((ArrayList)(htControls["__main_rpages"]))[(int)(num == "" ? 0 : double.Parse(num, cul))].ToString() + ";";
+						__main_plc131 = __main_plc131 + ((ArrayList)(htControls["__main_rpages"]))[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))].ToString() + ";";
 						__main_plc135 = __main_plc135 + 1;
-						num = __main_plc135.ToString(cul);
+						__main_i = __main_plc135.ToString(cul);
 					}
 					__main_plc129 = (__main_plc131.Length - 1).ToString(cul);
 					// When no pages remain, plc128 keeps its "" start value, so Pages is written
@@ -2524,7 +2524,7 @@ __main_choicelist.selectionEvent=true;
 			string __main_plc138 = "";
 			string __main_plc139 = "";
 			string __main_plc140 = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc141;
 			double __main_plc142;
 			string __main_plc143;
@@ -2555,15 +2555,15 @@ __main_choicelist.selectionEvent=true;
 				__main_plc143 = __main_plc140;
 				__main_plc139 = Other.SubString(__main_plc143 == null ? "" : __main_plc143, 7, (int)(__main_plc138 == "" ? 0 : double.Parse(__main_plc138, cul)));
 				var__main_enabled2 = ((string)__main_plc139.ToString(cul)).Split(";".ToCharArray());
-				num = "0";
+				__main_i = "0";
 				__main_plc141 = ((Array)var__main_enabled2).GetLength(0) - 1;
-				__main_plc142 = double.Parse(num, cul);
+				__main_plc142 = double.Parse(__main_i, cul);
 				while (__main_plc142 <= __main_plc141)
 				{
-					__main_plc140 = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc140 = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_enabledlist.Items.Add(__main_plc140 == null ? "" : __main_plc140);
 					__main_plc142 = __main_plc142 + 1;
-					num = __main_plc142.ToString(cul);
+					__main_i = __main_plc142.ToString(cul);
 				}
 				__main_pluginfrm.Refresh();
 				return "";
@@ -2591,7 +2591,7 @@ __main_choicelist.selectionEvent=true;
 			string __main_pos = "";
 			string __main_len = "";
 			string __main_char = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc150;
 			double __main_plc151;
 			double __main_plc153;
@@ -2616,12 +2616,12 @@ __main_choicelist.selectionEvent=true;
 					__main_msg = "Do you want to disable this panel?";
 				if(((int)MessageBox.Show(__main_msg, "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul) == "1")
 				{
-					num = "0";
+					__main_i = "0";
 					__main_plc150 = ((Array)var__main_enabled2).GetLength(0) - 1;
-					__main_plc151 = double.Parse(num, cul);
+					__main_plc151 = double.Parse(__main_i, cul);
 					while (__main_plc151 <= __main_plc150)
 					{
-						__main_plc145 = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+						__main_plc145 = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 						if(CompareEqual(var__main_cplugin, __main_plc145 == null ? "" : __main_plc145))
 						{
 							// The removal span starts one character before the name and covers the
@@ -2656,7 +2656,7 @@ __main_choicelist.selectionEvent=true;
 							__main_enabledlist.Items.Add(__main_plc145 == null ? "" : __main_plc145);
 						}
 						__main_plc151 = __main_plc151 + 1;
-						num = __main_plc151.ToString(cul);
+						__main_i = __main_plc151.ToString(cul);
 					}
 					if(LCompareEqual(__main_plc149, "1"))
 					{
@@ -2672,15 +2672,15 @@ __main_choicelist.selectionEvent=true;
 				{
 					// On Cancel the list is only rebuilt unchanged, because it was cleared before
 					// the prompt.
-					num = "0";
+					__main_i = "0";
 					__main_plc153 = ((Array)var__main_enabled2).GetLength(0) - 1;
-					__main_plc154 = double.Parse(num, cul);
+					__main_plc154 = double.Parse(__main_i, cul);
 					while (__main_plc154 <= __main_plc153)
 					{
-						__main_plc145 = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+						__main_plc145 = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 						__main_enabledlist.Items.Add(__main_plc145 == null ? "" : __main_plc145);
 						__main_plc154 = __main_plc154 + 1;
-						num = __main_plc154.ToString(cul);
+						__main_i = __main_plc154.ToString(cul);
 					}
 					__main_pluginfrm.Refresh();
 				}
@@ -2817,7 +2817,7 @@ __main_choicelist.selectionEvent=true;
 			string __main_part = "";
 			string __main_length = "";
 			string __main_enabledtext = "";
-			string num = "";
+			string __main_i = "";
 			double __main_loopend;
 			double __main_loopcounter;
 			try
@@ -2828,15 +2828,15 @@ __main_choicelist.selectionEvent=true;
 				// selpluginname is the last panel picked in the enabled list. With none picked it
 				// is "", and the page goes directly under CHome.
 				var__main_pages = __main_reg.GetSubKeyNames(("Software\\Microsoft\\CHome\\" + var__main_selpluginname));
-				num = "0";
+				__main_i = "0";
 				__main_loopend = ((Array)var__main_pages).GetLength(0) - 1;
-				__main_loopcounter = double.Parse(num, cul);
+				__main_loopcounter = double.Parse(__main_i, cul);
 				while (__main_loopcounter <= __main_loopend)
 				{
-					__main_part = ((string[])var__main_pages)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_part = ((string[])var__main_pages)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_choicelist.Items.Add(__main_part == null ? "" : __main_part);
 					__main_loopcounter = __main_loopcounter + 1;
-					num = __main_loopcounter.ToString(cul);
+					__main_i = __main_loopcounter.ToString(cul);
 				}
 				// choicelist is used as scratch storage for the page names.
 				__main_pagecount = __main_choicelist.Items.Count.ToString(cul);
@@ -2890,15 +2890,15 @@ __main_choicelist.selectionEvent=true;
 				__main_length = ((__main_part == null ? "" : __main_part).Length - 8).ToString(cul);
 				__main_enabledtext = Other.SubString(__main_part == null ? "" : __main_part, 7, (int)(__main_length == "" ? 0 : double.Parse(__main_length, cul)));
 				var__main_enabled2 = __main_enabledtext.Split(";".ToCharArray());
-				num = "0";
+				__main_i = "0";
 				__main_loopend = ((Array)var__main_enabled2).GetLength(0) - 1;
-				__main_loopcounter = double.Parse(num, cul);
+				__main_loopcounter = double.Parse(__main_i, cul);
 				while (__main_loopcounter <= __main_loopend)
 				{
-					__main_part = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_part = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_enabledlist.Items.Add(__main_part == null ? "" : __main_part);
 					__main_loopcounter = __main_loopcounter + 1;
-					num = __main_loopcounter.ToString(cul);
+					__main_i = __main_loopcounter.ToString(cul);
 				}
 				__main_pluginfrm.show();
 				return "";
@@ -3162,7 +3162,7 @@ __main_choicelist.selectionEvent=true;
 			string __main_plc193 = "";
 			string __main_plc194 = "";
 			string __main_plc195 = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc196;
 			double __main_plc197;
 			string __main_plc198;
@@ -3172,15 +3172,15 @@ __main_choicelist.selectionEvent=true;
 			{
 				__main_choicelist.Items.Clear();
 				var__main_pages = __main_reg.GetSubKeyNames(("Software\\Microsoft\\CHome\\" + var__main_selpluginname));
-				num = "0";
+				__main_i = "0";
 				__main_plc196 = ((Array)var__main_pages).GetLength(0) - 1;
-				__main_plc197 = double.Parse(num, cul);
+				__main_plc197 = double.Parse(__main_i, cul);
 				while (__main_plc197 <= __main_plc196)
 				{
-					__main_plc190 = ((string[])var__main_pages)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc190 = ((string[])var__main_pages)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_choicelist.Items.Add(__main_plc190 == null ? "" : __main_plc190);
 					__main_plc197 = __main_plc197 + 1;
-					num = __main_plc197.ToString(cul);
+					__main_i = __main_plc197.ToString(cul);
 				}
 				__main_plc187 = __main_choicelist.Items.Count.ToString(cul);
 				if((__main_plc187 == "" ? 0 : double.Parse(__main_plc187, cul)) > 0 && __main_choicelist.Items[__main_choicelist.Items.Count - 1].ToString().StartsWith("Page"))
@@ -3229,15 +3229,15 @@ __main_choicelist.selectionEvent=true;
 				__main_plc198 = __main_plc189;
 				__main_plc192 = Other.SubString(__main_plc198 == null ? "" : __main_plc198, 7, (int)(__main_plc186 == "" ? 0 : double.Parse(__main_plc186, cul)));
 				var__main_enabled2 = ((string)__main_plc192.ToString(cul)).Split(";".ToCharArray());
-				num = "0";
+				__main_i = "0";
 				__main_plc199 = ((Array)var__main_enabled2).GetLength(0) - 1;
-				__main_plc200 = double.Parse(num, cul);
+				__main_plc200 = double.Parse(__main_i, cul);
 				while (__main_plc200 <= __main_plc199)
 				{
-					__main_plc189 = ((string[])var__main_enabled2)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc189 = ((string[])var__main_enabled2)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_enabledlist.Items.Add(__main_plc189 == null ? "" : __main_plc189);
 					__main_plc200 = __main_plc200 + 1;
-					num = __main_plc200.ToString(cul);
+					__main_i = __main_plc200.ToString(cul);
 				}
 				__main_pluginfrm.Refresh();
 				return "";
@@ -3257,7 +3257,7 @@ __main_choicelist.selectionEvent=true;
 		{
 			string __main_plc207 = "";
 			string __main_plc208 = "";
-			string num = "";
+			string __main_i = "";
 			string __main_plc209 = "";
 			ArrayList __main_plc210;
 			string __main_plc211;
@@ -3280,17 +3280,17 @@ __main_choicelist.selectionEvent=true;
 				// here.
 				htControls.Add(__main_plc211, __main_plc210);
 				((ArrayList)(htControls["__main_checkfiles"])).Clear();
-				num = "0";
+				__main_i = "0";
 				__main_plc212 = ((Array)var__main_names).GetLength(0) - 1;
-				__main_plc213 = double.Parse(num, cul);
+				__main_plc213 = double.Parse(__main_i, cul);
 				while (__main_plc213 <= __main_plc212)
 				{
-					__main_plc208 = ((string[])var__main_names)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc208 = ((string[])var__main_names)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					__main_pluginlist.Items.Add(__main_plc208 == null ? "" : __main_plc208);
-					__main_plc207 = ((string[])var__main_names)[(int)(num == "" ? 0 : double.Parse(num, cul))];
+					__main_plc207 = ((string[])var__main_names)[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))];
 					((ArrayList)(htControls["__main_checkfiles"])).Add(__main_plc207 == null ? "" : __main_plc207);
 					__main_plc213 = __main_plc213 + 1;
-					num = __main_plc213.ToString(cul);
+					__main_i = __main_plc213.ToString(cul);
 				}
 				__main_plc209 = ((ArrayList)(htControls["__main_checkfiles"])).IndexOf("Fonts").ToString(cul);
 				if ((!LCompareEqual(__main_plc209, (-1).ToString(cul))).ToString(cul).ToLower(cul).ToLower(cul) == "true")
@@ -3306,14 +3306,14 @@ __main_pluginlist.selectionEvent=false;
 __main_pluginlist.Items.Remove("Plugins");
 __main_pluginlist.selectionEvent=true;
 }
-				num = "0";
+				__main_i = "0";
 				__main_plc214 = __main_pluginlist.Items.Count - 1;
-				__main_plc215 = double.Parse(num, cul);
+				__main_plc215 = double.Parse(__main_i, cul);
 				while (__main_plc215 <= __main_plc214)
 				{
-					__main_rpluginlist.Items.Add(__main_pluginlist.Items[(int)(num == "" ? 0 : double.Parse(num, cul))].ToString());
+					__main_rpluginlist.Items.Add(__main_pluginlist.Items[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))].ToString());
 					__main_plc215 = __main_plc215 + 1;
-					num = __main_plc215.ToString(cul);
+					__main_i = __main_plc215.ToString(cul);
 				}
 				__main_removefrm.show();
 				return "";
@@ -3487,7 +3487,7 @@ __main_pluginlist.selectionEvent=true;
 			string __main_plc242 = "";
 			string __main_plc243 = "";
 			string __main_plc244 = "";
-			string num = "";
+			string __main_i = "";
 			double __main_plc245;
 			double __main_plc246;
 			string __main_plc247;
@@ -3505,8 +3505,8 @@ __main_pluginlist.selectionEvent=true;
 					// loop is skipped, and the empty order is left as it is.
 					while (__main_plc246 <= __main_plc245)
 					{
-						num = __main_plc243;
-						__main_plc239 = __main_plc239 + ";" + __main_enabledlist.Items[(int)(num == "" ? 0 : double.Parse(num, cul))].ToString();
+						__main_i = __main_plc243;
+						__main_plc239 = __main_plc239 + ";" + __main_enabledlist.Items[(int)(__main_i == "" ? 0 : double.Parse(__main_i, cul))].ToString();
 						__main_plc246 = __main_plc246 + 1;
 						__main_plc243 = __main_plc246.ToString(cul);
 					}
