@@ -1432,7 +1432,7 @@ __main_pluginlist.selectionEvent=true;
 					// Keeps only the fifth '\\' segment of each path and cuts its last 4
 					// characters. For example "Calc.abc" becomes "Calc". A path with fewer than
 					// five segments raises an error here.
-					var__main_apps = ((string)(((ArrayList)(htControls["__main_startapps"]))[(int)(__main_plc83 == "" ? 0 : double.Parse(__main_plc83, cul))].ToString())).Split("\\".ToCharArray());
+					var__main_apps = ((ArrayList)(htControls["__main_startapps"]))[(int)(__main_plc83 == "" ? 0 : double.Parse(__main_plc83, cul))].ToString().Split("\\".ToCharArray());
 					__main_plc85 = ((string[])var__main_apps)[4];
 					__main_plc84 = __main_plc85;
 					__main_applen = ((__main_plc84 == null ? "" : __main_plc84).Length - 4).ToString(cul);
@@ -1722,7 +1722,7 @@ __main_choicelist.selectionEvent=true;
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					// Every "sample" in the snippet becomes the panel name.
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_480x640.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -1823,7 +1823,7 @@ __main_choicelist.selectionEvent=true;
 						new CStreamReader(Path.Combine(b4pdir,"240x320.txt"), Encoding.UTF8));
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_240x320.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -1908,7 +1908,7 @@ __main_choicelist.selectionEvent=true;
 						new CStreamReader(Path.Combine(b4pdir,"480x800.txt"), Encoding.UTF8));
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_480x800.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -1993,7 +1993,7 @@ __main_choicelist.selectionEvent=true;
 						new CStreamReader(Path.Combine(b4pdir,"240x400.txt"), Encoding.UTF8));
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_240x400.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -2080,7 +2080,7 @@ __main_choicelist.selectionEvent=true;
 						new CStreamReader(Path.Combine(b4pdir,"320x320.txt"), Encoding.UTF8));
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_320x320.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -2138,7 +2138,7 @@ __main_choicelist.selectionEvent=true;
 						new CStreamReader(Path.Combine(b4pdir,"480x480.txt"), Encoding.UTF8));
 					__main_plc117 = ((StreamReader)htStreams["_main_c1"]).ReadToEnd();
 					__main_plc111 = __main_plc117.Replace("sample", var__main_panelname);
-					var__main_crappy = ((string)__main_plc111).Split(";".ToCharArray());
+					var__main_crappy = __main_plc111.Split(";".ToCharArray());
 					htStreams.Add("_main_c2",
 						new CStreamReader(Path.Combine(b4pdir,@"\Windows\Titanium_480x480.cpr"), Encoding.UTF8));
 					__main_plc109 = ((StreamReader)htStreams["_main_c2"]).ReadToEnd();
@@ -2554,7 +2554,7 @@ __main_choicelist.selectionEvent=true;
 				__main_plc140 = ((string[])var__main_enabled)[1];
 				__main_plc143 = __main_plc140;
 				__main_plc139 = Other.SubString(__main_plc143 == null ? "" : __main_plc143, 7, (int)(__main_plc138 == "" ? 0 : double.Parse(__main_plc138, cul)));
-				var__main_enabled2 = ((string)__main_plc139.ToString(cul)).Split(";".ToCharArray());
+				var__main_enabled2 = __main_plc139.ToString(cul).Split(";".ToCharArray());
 				__main_i = "0";
 				__main_plc141 = ((Array)var__main_enabled2).GetLength(0) - 1;
 				__main_plc142 = double.Parse(__main_i, cul);
@@ -3111,14 +3111,14 @@ __main_choicelist.selectionEvent=true;
 					htControls.Add(__main_plc184, __main_plc183);
 					__main_reg.DeleteSubKeyTree("Software\\Microsoft\\CHome", var__main_rplugin);
 					__main_plc179 = Other.GetStringFromObject(__main_reg.GetValue("Software\\Microsoft\\CHome", "ExtensibilityXML"));
-					var__main_enabled = ((string)__main_plc179).Split("".ToCharArray());
+					var__main_enabled = __main_plc179.Split("".ToCharArray());
 					__main_plc181 = ((string[])var__main_enabled)[1];
 					__main_plc182 = __main_plc181;
 					__main_plc175 = ((__main_plc182 == null ? "" : __main_plc182).Length - 8).ToString(cul);
 					__main_plc181 = ((string[])var__main_enabled)[1];
 					__main_plc182 = __main_plc181;
 					__main_plc176 = Other.SubString(__main_plc182 == null ? "" : __main_plc182, 7, (int)(__main_plc175 == "" ? 0 : double.Parse(__main_plc175, cul)));
-					var__main_enabled2 = ((string)__main_plc176.ToString(cul)).Split(";".ToCharArray());
+					var__main_enabled2 = __main_plc176.ToString(cul).Split(";".ToCharArray());
 					// Substring test on the enabled text. The removal below uses the first
 					// occurrence in the full XML value, which can lie before the enabled token.
 					__main_plc180 = __main_plc176.ToString(cul).IndexOf(var__main_rplugin, 0).ToString(cul);
@@ -3228,7 +3228,7 @@ __main_choicelist.selectionEvent=true;
 				__main_plc189 = ((string[])var__main_enabled)[1];
 				__main_plc198 = __main_plc189;
 				__main_plc192 = Other.SubString(__main_plc198 == null ? "" : __main_plc198, 7, (int)(__main_plc186 == "" ? 0 : double.Parse(__main_plc186, cul)));
-				var__main_enabled2 = ((string)__main_plc192.ToString(cul)).Split(";".ToCharArray());
+				var__main_enabled2 = __main_plc192.ToString(cul).Split(";".ToCharArray());
 				__main_i = "0";
 				__main_plc199 = ((Array)var__main_enabled2).GetLength(0) - 1;
 				__main_plc200 = double.Parse(__main_i, cul);
@@ -3435,7 +3435,7 @@ __main_pluginlist.selectionEvent=true;
 				{
 					// Keeps the third '\\' segment of each entry as the display name. An entry
 					// with fewer segments raises an error here.
-					var__main_apps = ((string)(((ArrayList)(htControls["__main_images"]))[(int)(__main_plc217 == "" ? 0 : double.Parse(__main_plc217, cul))].ToString())).Split("\\".ToCharArray());
+					var__main_apps = ((ArrayList)(htControls["__main_images"]))[(int)(__main_plc217 == "" ? 0 : double.Parse(__main_plc217, cul))].ToString().Split("\\".ToCharArray());
 					__main_plc238 = ((string[])var__main_apps)[2];
 					((ArrayList)(htControls["__main_images"]))[(int)(__main_plc217 == "" ? 0 : double.Parse(__main_plc217, cul))] = __main_plc238 == null ? "" : __main_plc238;
 					__main_plc235 = __main_plc235 + 1;
@@ -3618,7 +3618,7 @@ __main_pluginlist.selectionEvent=true;
 				__main_plc251 = ((string[])var__main_enabled)[1];
 				__main_plc252 = __main_plc251;
 				__main_plc253 = Other.SubString(__main_plc252 == null ? "" : __main_plc252, 7, (int)(__main_plc248 == "" ? 0 : double.Parse(__main_plc248, cul)));
-				var__main_enabled2 = ((string)__main_plc253.ToString(cul)).Split(";".ToCharArray());
+				var__main_enabled2 = __main_plc253.ToString(cul).Split(";".ToCharArray());
 				__main_plc256 = "0";
 				__main_plc259 = ((Array)var__main_enabled2).GetLength(0) - 1;
 				__main_plc260 = double.Parse(__main_plc256, cul);
