@@ -118,7 +118,7 @@ public class CHomeEditorTests : IDisposable
         };
     }
 
-    static T C<T>(b4p p, string name)
+    static T Get<T>(b4p p, string name)
     {
         return (T)p.htControls["__main_" + name];
     }
@@ -132,7 +132,7 @@ public class CHomeEditorTests : IDisposable
     static void Pick(b4p p, string name, string item)
     {
         Assert.Contains(item, Items(p, name));
-        C<ListControl>(p, name).SelectedIndex = Array.IndexOf(Items(p, name), item);
+        Get<ListControl>(p, name).SelectedIndex = Array.IndexOf(Items(p, name), item);
     }
 
     /// <summary>The items of a list or a combo.</summary>
@@ -237,7 +237,7 @@ public class CHomeEditorTests : IDisposable
             p =>
             {
                 Shows(p, "paneladdfrm");
-                C<TextBox>(p, "panelnew").Text = "Music";
+                Get<TextBox>(p, "panelnew").Text = "Music";
                 Click(p, "savepanel");
             },
             Answer(DialogResult.Yes, "Add Panel"),
@@ -254,7 +254,7 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal("Music", device.GetValue(CHome + @"\Music\CondensedPage", "PluginLabel"));
                 device.SetStringValue(CHome + @"\Music", "Pages", "Page1");
                 Click(p, "menuaddpanel");
-                C<TextBox>(p, "panelnew").Text = "Music";
+                Get<TextBox>(p, "panelnew").Text = "Music";
                 Click(p, "savepanel");
             },
             Answer(DialogResult.Cancel, "Confirmation"),
@@ -273,8 +273,8 @@ public class CHomeEditorTests : IDisposable
         Run(p =>
             {
                 Click(p, "menuaddpage");
-                Assert.True(C<Button>(p, "createpage").Visible);
-                Assert.False(C<ListBox>(p, "pluginlist").Visible);
+                Assert.True(Get<Button>(p, "createpage").Visible);
+                Assert.False(Get<ListBox>(p, "pluginlist").Visible);
                 Pick(p, "enabledlist", "Clock");
                 Click(p, "createpage");
             },
@@ -284,11 +284,11 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal(new[] { "CondensedPage", "Page1", "Page2" }, Device().GetSubKeyNames(CHome + @"\Clock"));
                 Assert.Equal(new[] { "SK2Text", "SK2URL", "PICTURES", "TEXT1", "TEXT2", "ACTIONURL" }, Device().GetValueNames(CHome + @"\Clock\Page2"));
                 Assert.Equal("Page1;Page2", Stored(CHome + @"\Clock", "Pages"));
-                Assert.True(C<ListBox>(p, "pluginlist").Visible);
+                Assert.True(Get<ListBox>(p, "pluginlist").Visible);
                 Click(p, "menuaddpage");
                 Click(p, "cancelpage");
-                Assert.True(C<ListBox>(p, "pluginlist").Visible);
-                Assert.False(C<Button>(p, "createpage").Visible);
+                Assert.True(Get<ListBox>(p, "pluginlist").Visible);
+                Assert.False(Get<Button>(p, "createpage").Visible);
             });
     }
 
@@ -335,15 +335,15 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal(new[] { "Clock", "Notes", "Weather" }, Items(p, "choicelist"));
                 Assert.Equal(new[] { "ExtensibilityXML", "Updated" }, Items(p, "itemlist"));
                 Pick(p, "itemlist", "Updated");
-                Assert.Equal("0", C<TextBox>(p, "rvinput").Text);
-                C<TextBox>(p, "rvinput").Text = "later";
+                Assert.Equal("0", Get<TextBox>(p, "rvinput").Text);
+                Get<TextBox>(p, "rvinput").Text = "later";
                 Click(p, "savebutton");
             },
             Answer(DialogResult.OK, "Confirmation"),
             Answer(DialogResult.OK, "Wrong Format"),
             p =>
             {
-                C<TextBox>(p, "rvinput").Text = "5";
+                Get<TextBox>(p, "rvinput").Text = "5";
                 Click(p, "savebutton");
             },
             Answer(DialogResult.OK),
@@ -354,19 +354,19 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal(new[] { "CondensedPage", "Page1" }, Items(p, "choicelist"));
                 Pick(p, "choicelist", "Page1");
                 Pick(p, "itemlist", "TEXT1");
-                Assert.Equal("Alarms", C<TextBox>(p, "rvinput").Text);
-                C<TextBox>(p, "rvinput").Text = "Timers";
+                Assert.Equal("Alarms", Get<TextBox>(p, "rvinput").Text);
+                Get<TextBox>(p, "rvinput").Text = "Timers";
                 Click(p, "savebutton");
             },
             Answer(DialogResult.OK),
             p =>
             {
                 Assert.Equal("Timers", Stored(CHome + @"\Clock\Page1", "TEXT1"));
-                Assert.Equal("Saved Value: Timers", C<Label>(p, "crvlabel").Text);
+                Assert.Equal("Saved Value: Timers", Get<Label>(p, "crvlabel").Text);
                 Click(p, "backbutton");
                 Assert.Equal(new[] { "Clock", "Notes", "Weather" }, Items(p, "choicelist"));
                 Pick(p, "itemlist", "ExtensibilityXML");
-                C<TextBox>(p, "rvinput").Text = "<Plugins order=\"Notes\" />";
+                Get<TextBox>(p, "rvinput").Text = "<Plugins order=\"Notes\" />";
                 Click(p, "savebutton");
             },
             Answer(DialogResult.OK),
@@ -388,7 +388,7 @@ public class CHomeEditorTests : IDisposable
                 Pick(p, "choicelist", "Page1");
                 Click(p, "backbutton");
                 Pick(p, "itemlist", "Updated");
-                C<TextBox>(p, "rvinput").Text = "7";
+                Get<TextBox>(p, "rvinput").Text = "7";
                 Click(p, "savebutton");
             },
             Answer(DialogResult.OK),
@@ -396,7 +396,7 @@ public class CHomeEditorTests : IDisposable
             {
                 Assert.Equal(7, Stored(CHome, "Updated"));
                 Assert.Null(Stored(CHome + @"\Clock\Page1", "Updated"));
-                Assert.Equal("Saved Value: 7", C<Label>(p, "crvlabel").Text);
+                Assert.Equal("Saved Value: 7", Get<Label>(p, "crvlabel").Text);
             });
     }
 
@@ -444,11 +444,11 @@ public class CHomeEditorTests : IDisposable
                 Click(p, "menueditor");
                 Pick(p, "itemlist", "Updated");
             },
-            p => C<TextBox>(p, "rvinput").Focus(),
+            p => Get<TextBox>(p, "rvinput").Focus(),
             p =>
             {
                 Assert.True(keyboard.Enabled);
-                C<ListBox>(p, "itemlist").Focus();
+                Get<ListBox>(p, "itemlist").Focus();
             },
             p => Assert.False(keyboard.Enabled));
     }
@@ -456,8 +456,8 @@ public class CHomeEditorTests : IDisposable
     [Fact]
     public void AFailingSubAsksWhetherToGoOn()
     {
-        bool endedByItself = Run(p => C<ListBox>(p, "pluginlist").Focus(),
-            p => C<ListBox>(p, "enabledlist").Focus(),
+        bool endedByItself = Run(p => Get<ListBox>(p, "pluginlist").Focus(),
+            p => Get<ListBox>(p, "enabledlist").Focus(),
             p => Click(p, "up"),
             Answer(DialogResult.Yes, message: "An error occurred on sub"),
             p => Assert.True(p.shownForm.Visible),
@@ -482,7 +482,7 @@ public class CHomeEditorTests : IDisposable
         Run(p => Click(p, "menuaddpanel"),
             p =>
             {
-                C<TextBox>(p, "panelnew").Text = "Music";
+                Get<TextBox>(p, "panelnew").Text = "Music";
                 Click(p, "savepanel");
             },
             Answer(DialogResult.No),
@@ -496,7 +496,7 @@ public class CHomeEditorTests : IDisposable
                 Assert.False(File.Exists("/Windows/Titanium_240x320.cpr"));
                 Assert.Empty(Directory.GetFiles(ProgramFolder, "temp*.txt"));
                 Click(p, "menuaddpanel");
-                C<TextBox>(p, "panelnew").Text = "Music";
+                Get<TextBox>(p, "panelnew").Text = "Music";
                 Click(p, "savepanel");
             },
             Answer(DialogResult.OK, "Confirmation"),
@@ -523,17 +523,17 @@ public class CHomeEditorTests : IDisposable
                 Assert.Equal(Items(p, "applist"), Items(p, "sk2urllist"));
                 Pick(p, "applist", "Calculator");
                 Pick(p, "sk2urllist", "Solitaire");
-                C<TextBox>(p, "inputsk2text").Text = "Games";
-                C<TextBox>(p, "inputtext2").Text = "Sums";
+                Get<TextBox>(p, "inputsk2text").Text = "Games";
+                Get<TextBox>(p, "inputtext2").Text = "Sums";
                 Click(p, "addpicture");
                 Assert.Equal(new[] { "a.png", "b.png", "d.png", "c.png" }, Items(p, "iconlist"));
-                Assert.False(C<TextBox>(p, "inputtext2").Visible);
+                Assert.False(Get<TextBox>(p, "inputtext2").Visible);
                 Pick(p, "iconlist", "b.png");
                 Bitmap fore = (Bitmap)typeof(CEnhancedForm).GetField("fore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p.shownForm);
                 Assert.Equal(Color.Red.ToArgb(), fore.GetPixel(120, 100).ToArgb());
                 Click(p, "saveicon");
-                Assert.True(C<TextBox>(p, "inputtext2").Visible);
-                Assert.False(C<ComboBox>(p, "iconlist").Visible);
+                Assert.True(Get<TextBox>(p, "inputtext2").Visible);
+                Assert.False(Get<ComboBox>(p, "iconlist").Visible);
                 Click(p, "savepage");
             },
             Answer(DialogResult.Yes, "Add Page"),
@@ -553,7 +553,7 @@ public class CHomeEditorTests : IDisposable
                 Click(p, "createapp");
                 Click(p, "cancelpagewizard");
                 Shows(p, "pluginfrm");
-                Assert.True(C<ListBox>(p, "pluginlist").Visible);
+                Assert.True(Get<ListBox>(p, "pluginlist").Visible);
                 Assert.Equal(new[] { "CondensedPage", "Page1", "Page2" }, Device().GetSubKeyNames(CHome + @"\Clock"));
             });
     }
