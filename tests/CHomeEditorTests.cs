@@ -565,7 +565,7 @@ public class CHomeEditorTests : IDisposable
         File.Delete(log);
         Environment.CurrentDirectory = ProgramFolder;
         Assert.True(Run(p => Click(p, "exitpanels")));
-        for (int wait = 0; wait < 100 && !File.Exists(log); wait++) { System.Threading.Thread.Sleep(100); }
+        for (int wait = 0; wait < 100 && !(File.Exists(log) && File.ReadAllText(log).Contains("home screen reloaded")); wait++) { System.Threading.Thread.Sleep(100); }
         Assert.Contains("home screen reloaded", File.ReadAllText(log));
     }
 }
